@@ -16,6 +16,16 @@ public class Common
 
 	public static bool isTest = false;
 	public static int taskCpCount = 0;
+
+	static Common()
+	{
+		for (int i = 0; i < baseTaskData.GetLength(0); i++)
+		{
+			TaskData data = new TaskData();
+			data.Init(int.Parse(baseTaskData[i,0]),int.Parse(baseTaskData[i,1]),int.Parse(baseTaskData[i,2]),int.Parse(baseTaskData[i,3]),int.Parse(baseTaskData[i,4]));
+			mTaskData.Add(data);
+		}
+	}
 }
 
 public class SDKManager : MonoBehaviour

@@ -57,7 +57,7 @@ public class SDKManager : MonoBehaviour
 	
 	public void OnbillingSuccess(string name)
 	{
-		Transform dialog = Instantiate(DialogConfirm) as Transform;
+		Transform dialog = Instantiate(DialogConfirm);
 		switch (name)
 		{
 			case "20 Diamonds":

@@ -35,7 +35,7 @@ public class TaskItem : MonoBehaviour
 	{
 		//设置进度条.
 		progressLabel.text = Common.mTaskData[dataIndex].everyDayTime.ToString() + "/" + Common.mTaskData[dataIndex].Accumulativetime;
-		progress.value = float.Parse(Common.mTaskData[dataIndex].everyDayTime.ToString()) / float.Parse(Common.mTaskData[dataIndex].Accumulativetime.ToString());
+		progress.value = (float)Common.mTaskData[dataIndex].everyDayTime / Common.mTaskData[dataIndex].Accumulativetime;
 		
 		if (Common.mTaskData[dataIndex].Accumulativetime > Common.mTaskData[dataIndex].everyDayTime)
 		{
